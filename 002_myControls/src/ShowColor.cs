@@ -1,0 +1,19 @@
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace myControls
+{
+ public partial class ShowColor:Control
+ {
+  protected override void Render(HtmlTextWriter objTextWriter)
+  {
+   // Must precede RenderBeginTag, because queued attributes attach to the next opened tag.
+   objTextWriter.AddAttribute("Color",Color);
+  
+   objTextWriter.RenderBeginTag("Font");
+
+   objTextWriter.Write(Text);
+   objTextWriter.RenderEndTag();
+  }
+ }
+}
