@@ -5,6 +5,9 @@ namespace myControls
 {
  public partial class ShowColor:Control
  {
+  public string Text;
+  public string Color;
+
   protected override void Render(HtmlTextWriter objTextWriter)
   {
    // Must precede RenderBeginTag, because queued attributes attach to the next opened tag.

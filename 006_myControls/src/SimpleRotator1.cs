@@ -32,6 +32,6 @@ namespace myControls
 
    public partial class RotatorItem1 : Control
    {
-	  
+	  public string Text;
    }
 }

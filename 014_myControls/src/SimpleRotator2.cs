@@ -6,6 +6,8 @@ namespace myControls
 {
     public partial class SimpleRotator2 : System.Web.UI.Control
     {
+        public System.Collections.ArrayList Items;
+
         /// <summary>
         /// Only RotatorItem2 children are kept, and none are added to Controls, so markup text
         /// between items never renders.
@@ -41,6 +43,7 @@ namespace myControls
     //**Define the item class.
     public class RotatorItem2 : System.Web.UI.Control
     {
+        public string Text;
     }
     
 }
