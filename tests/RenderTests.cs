@@ -39,5 +39,16 @@ namespace myControls.Tests
             parser.AddParsedSubObject(new RotatorItem2 { Text = "two" });
             Assert.Contains(Render(rotator), new[] { "one", "two" });
         }
+
+        [Fact]
+        public void LoginKeepsItsUserNameAndPasswordInATextAndAPasswordInput()
+        {
+            var login = new Login { Username = "bob", Password = "secret" };
+            Assert.Equal("bob", login.Username);
+            Assert.Equal("secret", login.Password);
+            var markup = Render(login);
+            Assert.Contains("type=\"text\" value=\"bob\"", markup);
+            Assert.Contains("type=\"password\"", markup);
+        }
     }
 }

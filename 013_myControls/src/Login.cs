@@ -4,8 +4,20 @@ namespace myControls
     using System.Web.UI;
     using System.Web.UI.WebControls;
 
-    public class Login : Control
+    public class Login : Control, INamingContainer
     {
+        protected override void CreateChildControls()
+        {
+            Controls.Add(new LiteralControl("<p>"));
+            Controls.Add(new LiteralControl("Username:"));
+            Controls.Add(new TextBox());
+            Controls.Add(new LiteralControl("</p><p>"));
+            Controls.Add(new LiteralControl("Password:"));
+            TextBox password = new TextBox();
+            password.TextMode = TextBoxMode.Password;
+            Controls.Add(password);
+        }
+
         public string Username
         {
             get
