@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Web.UI;
 using myControls;
@@ -7,7 +8,7 @@ namespace myControls.Tests
 {
     public class RenderTests
     {
-        static string Render(Control control)
+        internal static string Render(Control control)
         {
             var text = new StringWriter();
             control.RenderControl(new HtmlTextWriter(text));
@@ -49,6 +50,64 @@ namespace myControls.Tests
             var markup = Render(login);
             Assert.Contains("type=\"text\" value=\"bob\"", markup);
             Assert.Contains("type=\"password\"", markup);
+        }
+
+        [Fact]
+        public void HelloWorldWritesHelloWorld()
+        {
+            Assert.Equal("Hello World!", Render(new HelloWorld()));
+        }
+
+        [Fact]
+        public void ReverseMethodControlWritesItsTextReversed()
+        {
+            var control = new ReverseMethodControl { Text = "abc" };
+            control.Reverse();
+            Assert.Equal("cba", Render(control));
+        }
+
+        [Fact]
+        public void BlueTextBoxWritesAYellowOnBlueInputNamedByItsUniqueID()
+        {
+            var markup = Render(new BlueTextBox { ID = "box" });
+            Assert.Equal("<input Name=\"box\" style=\"background-color:Blue;color:Yellow;\" />", markup);
+        }
+
+        [Fact]
+        public void ShowColorAccessorWritesHelloWorldInAFontOfItsColor()
+        {
+            var control = new ShowColorAccessor { Text = "Hello World!", Color = "blue" };
+            Assert.Equal("<font Color=\"blue\">Hello World!</font>", Render(control));
+        }
+
+        [Fact]
+        public void ShowGreenWritesItsLiteralContentInBoldGreen()
+        {
+            var control = new ShowGreen();
+            control.Controls.Add(new LiteralControl("Green"));
+            Assert.Equal("<font color=\"green\"><b>Green</b></font>", Render(control));
+        }
+
+        [Fact]
+        public void myWebControlWritesHelloWorldInASpan()
+        {
+            Assert.Equal("<span>Hello World!</span>", Render(new myWebControl()));
+        }
+
+        [Fact]
+        public void RandomEventRaisesOneOfItsTwoEventsOnEachRender()
+        {
+            var control = new RandomEvent();
+            var raised = new List<string>();
+            control.Event1 += (sender, e) => raised.Add("Event1");
+            control.Event2 += (sender, e) => raised.Add("Event2");
+            for (var renders = 1; renders <= 50; renders++)
+            {
+                Render(control);
+                Assert.Equal(renders, raised.Count);
+            }
+            Assert.Contains("Event1", raised);
+            Assert.Contains("Event2", raised);
         }
     }
 }
