@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Web.UI;
-using myControls;
 using Xunit;
 
 namespace myControls.Tests
