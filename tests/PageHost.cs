@@ -47,8 +47,6 @@ namespace myControls.Tests
 
         public override bool IsEntireEntityBodyIsPreloaded() => true;
 
-        public override string GetLocalAddress() => "127.0.0.1";
-
         public override string GetKnownRequestHeader(int index)
         {
             if (index == HeaderUserAgent)
