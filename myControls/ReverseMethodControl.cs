@@ -9,14 +9,14 @@ namespace myControls
         public void Reverse()
         {
             // A null Text throws here; an empty Text stays empty.
-            char[] arrray = Text.ToCharArray();
+            char[] chars = Text.ToCharArray();
 
             System.Text.StringBuilder strBld = new System.Text.StringBuilder();
 
             // Walks from the last index down to zero, so "abc" becomes "cba".
-            for (int i = arrray.Length - 1; i >= 0; i--)
+            for (int i = chars.Length - 1; i >= 0; i--)
             {
-                strBld.Append(arrray[i]);
+                strBld.Append(chars[i]);
             }
 
             Text = strBld.ToString();

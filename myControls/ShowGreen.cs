@@ -19,7 +19,7 @@ namespace myControls
       string strContent = String.Empty;
 
       //Check if inner content of control has Literal
-      // <mycontrol:geenText> Inner Content </mycontrol:geenText>
+      // <myControls:ShowGreen> Inner Content </myControls:ShowGreen>
       if (this.IsLiteralContent())
       {
         //Cast Controls[0] to Literal
