@@ -3,7 +3,7 @@ using System.Web.UI.WebControls;
 
 namespace myControls
 {
- public partial class ShowColor:Control
+ public class ShowColor:Control
  {
   public string Text;
   public string Color;

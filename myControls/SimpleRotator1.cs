@@ -30,7 +30,7 @@ namespace myControls
 	  }
    }
 
-   public partial class RotatorItem1 : Control
+   public class RotatorItem1 : Control
    {
 	  public string Text;
    }

@@ -4,7 +4,7 @@ using System.Web.UI;
 
 namespace myControls
 {
-    public partial class SimpleRotator2 : System.Web.UI.Control
+    public class SimpleRotator2 : System.Web.UI.Control
     {
         public System.Collections.ArrayList Items;
 
