@@ -5,10 +5,10 @@ using System.Web.UI;
 
 namespace myControls
 {  public class TextBoxColor :System.Web.UI.Control, IPostBackDataHandler, IPostBackEventHandler
-{  public string BoxColor = "Blue";
-   /// <summary>
+{  /// <summary>
    /// BoxColor is a plain field, so it starts as Blue on every request unless a button posts back.
    /// </summary>
+   public string BoxColor = "Blue";
    public string Text;
    public string EventArgument;
    public void RaisePostBackEvent (string EventArgument)
